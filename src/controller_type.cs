@@ -1,0 +1,2 @@
+//Person or AI
+public enum ControllerType   { Player, Computer }

@@ -1,0 +1,1 @@
+public enum PieceType     { Pawn, Knight, Bishop, Rook, Queen, King }

@@ -1,0 +1,1 @@
+public enum Prefabs       { Board, Pawn, Knight, Bishop, Rook, Queen, King, Cell }
