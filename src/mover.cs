@@ -1,5 +1,22 @@
 using UnityEngine;
 
+//Moves object to its target
+public abstract class Mover : MonoBehaviour
+{
+    [SerializeField] float totalTime; //seconds to move
+
+    protected Vector3 target;
+    protected bool isMoving;
+
+
+    //getters
+    public float TotalTime { get { return totalTime; } }
+
+
+    public abstract Vector3 Target { get; set; }
+}
+
+
 //Change position of pieces
 public class SlideMover : Mover 
 {

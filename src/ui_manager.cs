@@ -118,6 +118,7 @@ public class UIManager : MonoBehaviour
             Advertisement.Show();
 
         gameManager.newGame(getter2.getType1(), getter2.getColor1(), getter2.getType2(), getter2.getColor2());
+        timeManager.reset();
         continueGame();
     }
 

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+//Moves camera around the board
+public class CameraController : MonoBehaviour
+{
+}
