@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 //Controls gameplay
@@ -10,6 +11,8 @@ public class GameManager : MonoBehaviour
     //piece on each square, its type and its player
     private (GameObject piece, PieceType type, int player)[,] board = new (GameObject, PieceType, int)[8, 8];
     private Color[] colors; //of players
+    private int turn; //player who moves
+    private int selectedX, selectedZ; //square of selected piece
 
 
     //set pieces of new game
@@ -20,6 +23,8 @@ public class GameManager : MonoBehaviour
 
         board = new (GameObject, PieceType, int)[8, 8];
         colors = new[] { color1, color2 };
+        turn = 0;
+        selectedX = -1;
 
         //first row from left to right
         PieceType[] row = { PieceType.Rook, PieceType.Knight, PieceType.Bishop, PieceType.Queen, PieceType.King, PieceType.Bishop, PieceType.Knight, PieceType.Rook };
@@ -39,5 +44,78 @@ public class GameManager : MonoBehaviour
         piece.transform.position = new Vector3(x, 0, z);
         piece.GetComponent<Renderer>().material.color = colors[player];
         board[x, z] = (piece, type, player);
+    }
+
+
+    //click selects own piece or moves selected one
+    void Update()
+    {
+        if (!Input.GetMouseButtonDown(0))
+            return;
+
+        Vector3 point = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+        int x = Mathf.RoundToInt(point.x), z = Mathf.RoundToInt(point.z);
+
+        if (own(x, z))
+        {
+            selectedX = x;
+            selectedZ = z;
+        }
+        else if (canGo(selectedX, selectedZ, x, z))
+            move(selectedX, selectedZ, x, z);
+    }
+
+
+    //square with piece of player who moves
+    private bool own(int x, int z)
+    {
+        return (uint)x < 8 && (uint)z < 8 && board[x, z].piece != null && board[x, z].player == turn;
+    }
+
+
+    //rules of moves
+    private bool canGo(int fromX, int fromZ, int x, int z)
+    {
+        if (!own(fromX, fromZ) || (uint)x > 7 || (uint)z > 7 || own(x, z))
+            return false;
+
+        PieceType type = board[fromX, fromZ].type;
+        bool empty = board[x, z].piece == null;
+        int dx = x - fromX, dz = z - fromZ, forward = 1 - 2 * turn, steps = Math.Max(Math.Abs(dx), Math.Abs(dz));
+        bool straight = dx == 0 || dz == 0, diagonal = dx * dx == dz * dz;
+        bool can = type switch
+        {
+            PieceType.King => steps == 1,
+            PieceType.Knight => dx * dx + dz * dz == 5,
+            PieceType.Rook => straight,
+            PieceType.Bishop => diagonal,
+            PieceType.Queen => straight || diagonal,
+            //pawn: forward to empty square, two from first row, or takes diagonally
+            _ => dx == 0 ? empty && (dz == forward || dz == 2 * forward && fromZ == (turn == 0 ? 1 : 6)) : dx * dx == 1 && dz == forward && !empty
+        };
+
+        //no piece on the way
+        for (int i = 1; can && type != PieceType.Knight && i < steps; i++)
+            can = board[fromX + dx / steps * i, fromZ + dz / steps * i].piece == null;
+        return can;
+    }
+
+
+    //move piece, taking the one on its square
+    private void move(int fromX, int fromZ, int x, int z)
+    {
+        var taken = board[x, z];
+        board[x, z] = board[fromX, fromZ];
+        board[fromX, fromZ] = default;
+        board[x, z].piece.GetComponent<Mover>().Target = new Vector3(x, 0, z);
+
+        if (taken.piece != null)
+        {
+            Destroy(taken.piece);
+            if (taken.type == PieceType.King)
+                uiManager.victory(colors[turn]);
+        }
+
+        turn = 1 - turn;
     }
 }

@@ -36,7 +36,7 @@ public class SlideMover : Mover
         set
         {
             //if nowhere to go
-            if (Target == transform.position)
+            if (value == transform.position)
                 return;
 
             //start the move
