@@ -1,10 +1,10 @@
 using UnityEngine;
 
-//Players' types and colors of new game
+//Reads players' menu
 public class ControllerGetter2 : MonoBehaviour
 {
     public TextSwitcher type1, color1, type2, color2;
-    public Color[] colors; //in order of options
+    public Color[] colors;
 
 
     public ControllerType getType1()

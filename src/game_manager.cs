@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using static PieceType;
 
 //Controls gameplay
 public class GameManager : MonoBehaviour
@@ -21,18 +22,18 @@ public class GameManager : MonoBehaviour
         foreach (var square in board)
             Destroy(square.piece);
 
-        board = new (GameObject, PieceType, int)[8, 8];
+        Array.Clear(board);
         colors = new[] { color1, color2 };
         turn = 0;
         selectedX = -1;
 
         //first row from left to right
-        PieceType[] row = { PieceType.Rook, PieceType.Knight, PieceType.Bishop, PieceType.Queen, PieceType.King, PieceType.Bishop, PieceType.Knight, PieceType.Rook };
+        PieceType[] row = { Rook, Knight, Bishop, Queen, King, Bishop, Knight, Rook };
         for (int x = 0; x < 8; x++)
         {
             put(x, 0, row[x], 0);
-            put(x, 1, PieceType.Pawn, 0);
-            put(x, 6, PieceType.Pawn, 1);
+            put(x, 1, Pawn, 0);
+            put(x, 6, Pawn, 1);
             put(x, 7, row[x], 1);
         }
     }
@@ -85,17 +86,17 @@ public class GameManager : MonoBehaviour
         bool straight = dx == 0 || dz == 0, diagonal = dx * dx == dz * dz;
         bool can = type switch
         {
-            PieceType.King => steps == 1,
-            PieceType.Knight => dx * dx + dz * dz == 5,
-            PieceType.Rook => straight,
-            PieceType.Bishop => diagonal,
-            PieceType.Queen => straight || diagonal,
+            King => steps == 1,
+            Knight => dx * dx + dz * dz == 5,
+            Rook => straight,
+            Bishop => diagonal,
+            Queen => straight || diagonal,
             //pawn: forward to empty square, two from first row, or takes diagonally
             _ => dx == 0 ? empty && (dz == forward || dz == 2 * forward && fromZ == (turn == 0 ? 1 : 6)) : dx * dx == 1 && dz == forward && !empty
         };
 
         //no piece on the way
-        for (int i = 1; can && type != PieceType.Knight && i < steps; i++)
+        for (int i = 1; can && type != Knight && i < steps; i++)
             can = board[fromX + dx / steps * i, fromZ + dz / steps * i].piece == null;
         return can;
     }
@@ -109,12 +110,9 @@ public class GameManager : MonoBehaviour
         board[fromX, fromZ] = default;
         board[x, z].piece.GetComponent<Mover>().Target = new Vector3(x, 0, z);
 
-        if (taken.piece != null)
-        {
-            Destroy(taken.piece);
-            if (taken.type == PieceType.King)
-                uiManager.victory(colors[turn]);
-        }
+        Destroy(taken.piece);
+        if (taken.piece != null && taken.type == King)
+            uiManager.victory(colors[turn]);
 
         turn = 1 - turn;
     }
