@@ -91,11 +91,9 @@ TextSwitcher switcher(string name, int index, params string[] options)
 //to every enabled script of every active object
 void send(string message)
 {
-    foreach (var o in GameObject.scene.ToList())
-        if (o.activeSelf)
-            foreach (var b in o.components.OfType<Behaviour>())
-                if (b.enabled)
-                    b.GetType().GetMethod(message, hidden)?.Invoke(b, null);
+    foreach (var b in GameObject.scene.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<Behaviour>()).ToList())
+        if (b.enabled)
+            b.GetType().GetMethod(message, hidden)?.Invoke(b, null);
 }
 
 

@@ -83,14 +83,13 @@ public class GameManager : MonoBehaviour
         PieceType type = board[fromX, fromZ].type;
         bool empty = board[x, z].piece == null;
         int dx = x - fromX, dz = z - fromZ, forward = 1 - 2 * turn, steps = Math.Max(Math.Abs(dx), Math.Abs(dz));
-        bool straight = dx == 0 || dz == 0, diagonal = dx * dx == dz * dz;
         bool can = type switch
         {
             King => steps == 1,
             Knight => dx * dx + dz * dz == 5,
-            Rook => straight,
-            Bishop => diagonal,
-            Queen => straight || diagonal,
+            Rook => dx == 0 || dz == 0,
+            Bishop => dx * dx == dz * dz,
+            Queen => dx == 0 || dz == 0 || dx * dx == dz * dz,
             //pawn: forward to empty square, two from first row, or takes diagonally
             _ => dx == 0 ? empty && (dz == forward || dz == 2 * forward && fromZ == (turn == 0 ? 1 : 6)) : dx * dx == 1 && dz == forward && !empty
         };

@@ -7,7 +7,7 @@ public class Object
 {
     public string name;
 
-    //a new object named as the original, with copies of its components
+    //a new object with copies of its components
     public static GameObject Instantiate(GameObject original)
     {
         var copy = new GameObject(original.name) { transform = (Transform)original.transform.MemberwiseClone() };
@@ -54,7 +54,7 @@ public class GameObject : Object
     public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 }
 
-//objects have no parents: local position is position
+//no parents: localPosition is position
 public class Transform : Object
 {
     public Vector3 position, right = Vector3.right, up = Vector3.up, forward = new(0, 0, 1);
