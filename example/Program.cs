@@ -46,7 +46,12 @@ writer.gameManager = game;
 
 var camera = new GameObject("camera");
 camera.AddComponent<RotaterByTouch>();
-uiManager.cameraController = camera.AddComponent<CameraController>();
+camera.transform.position = new(3.5f, 0, -6.5f);
+var sphere = camera.AddComponent<SphericalSurfaceMover>();
+sphere.center = new Transform { position = new(3.5f, 0, 3.5f) };
+(sphere.minRadius, sphere.maxRadius, sphere.maxVerticalAngle) = (5, 20, 80);
+typeof(SphericalSurfaceMover).GetField("radius", hidden).SetValue(sphere, 10f);
+(uiManager.cameraController = camera.AddComponent<CameraController>()).mover = sphere;
 game.enabled = timeManager.enabled = uiManager.cameraController.enabled = false;
 
 Time.deltaTime = .1f;
@@ -57,10 +62,10 @@ while (Console.ReadLine()?.Split() is { } words)
     var target = GameObject.scene.Find(o => o.name == words[0]);
     if (target != null)
         foreach (var c in target.components)
-            if (words.Length == 2)
-                c.GetType().GetMethod(words[1])?.Invoke(c, null);
-            else
-                c.GetType().GetField(words[1])?.SetValue(c, float.Parse(words[2]));
+        {
+            c.GetType().GetMethod(words[1])?.Invoke(c, null);
+            c.GetType().GetField(words[1])?.SetValue(c, float.Parse(words[2]));
+        }
     else
     {
         Input.line = words;

@@ -139,6 +139,7 @@ public static class Input
     public static string[] line;
     public static bool GetMouseButtonDown(int button) => line[0] == "click";
     public static Vector3 mousePosition => new(float.Parse(line[1]), float.Parse(line[2]), 0);
+    public static float GetAxis(string axis) => line[0] == "axis" && line[1] == axis.Replace(' ', '_') ? float.Parse(line[2]) : 0;
     public static int touchCount => line[0] == "touch" ? 1 : 0;
     public static Touch GetTouch(int index) => new() { deltaPosition = new(float.Parse(line[1]), 0) };
 }
