@@ -23,7 +23,7 @@ getter.type1 = switcher("type1", 0, types);
 getter.type2 = switcher("type2", 1, types);
 getter.color1 = switcher("color1", 0, colors);
 getter.color2 = switcher("color2", 1, colors);
-getter.colors = colors.Select(name => (Color)typeof(Color).GetField(name.ToLower()).GetValue(null)).ToArray();
+getter.colors = Enum.GetValues<Color>();
 
 var game = uiManager.gameManager = new GameObject("game").AddComponent<GameManager>();
 game.uiManager = uiManager;
@@ -34,7 +34,6 @@ game.prefabs = "#PNBRQK*".Select(letter =>
     var mover = prefab.AddComponent<SlideMover>();
     mover.enabled = false;
     mover.audioSource = prefab.AddComponent<AudioSource>();
-    typeof(Mover).GetField("totalTime", hidden).SetValue(mover, .5f);
     prefab.SetActive(false);
     return prefab;
 }).ToArray();
@@ -104,10 +103,10 @@ void send(string message)
 
 void print()
 {
-    var shown = GameObject.scene.Where(o => o.activeSelf);
+    var (shown, f) = (GameObject.scene.Where(o => o.activeSelf), "0.#;-0.#;0");
     Console.WriteLine(string.Join("  ", from o in shown from t in o.components.OfType<Text>() select o.name + ": " + t.text));
-    Console.WriteLine($"camera {camera.transform.position} facing {camera.transform.forward}  volume {AudioListener.volume}");
+    Console.WriteLine($"camera {camera.transform.position.ToString(f)} facing {camera.transform.forward.ToString(f)}  volume {AudioListener.volume}");
     for (int z = 7; z >= 0; z--)
         Console.WriteLine(string.Concat(Enumerable.Range(0, 8).Select(x => (from o in shown let r = o.GetComponent<Renderer>() where r != null && o.transform.position == new Vector3(x, 0, z)
-            select r.material.color.g > .5f ? o.name : o.name.ToLower()).LastOrDefault("."))));
+            select r.material.color is Color.white or Color.cyan or Color.green or Color.yellow ? o.name : o.name.ToLower()).LastOrDefault("."))));
 }

@@ -7,26 +7,9 @@ public class ControllerGetter2 : MonoBehaviour
     public Color[] colors;
 
 
-    public ControllerType getType1()
-    {
-        return (ControllerType)type1.index;
-    }
-
-
-    public Color getColor1()
-    {
-        return colors[color1.index];
-    }
-
-
-    public ControllerType getType2()
-    {
-        return (ControllerType)type2.index;
-    }
-
-
-    public Color getColor2()
-    {
-        return colors[color2.index];
-    }
+    //getters
+    public ControllerType getType1() { return (ControllerType)type1.index; }
+    public Color getColor1() { return colors[color1.index]; }
+    public ControllerType getType2() { return (ControllerType)type2.index; }
+    public Color getColor2() { return colors[color2.index]; }
 }

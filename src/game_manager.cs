@@ -58,10 +58,7 @@ public class GameManager : MonoBehaviour
         int x = Mathf.RoundToInt(point.x), z = Mathf.RoundToInt(point.z);
 
         if (own(x, z))
-        {
-            selectedX = x;
-            selectedZ = z;
-        }
+            (selectedX, selectedZ) = (x, z);
         else if (canGo(selectedX, selectedZ, x, z))
             move(selectedX, selectedZ, x, z);
     }
@@ -110,7 +107,7 @@ public class GameManager : MonoBehaviour
         board[x, z].piece.GetComponent<Mover>().Target = new Vector3(x, 0, z);
 
         Destroy(taken.piece);
-        if (taken.piece != null && taken.type == King)
+        if (taken.type == King)
             uiManager.victory(colors[turn]);
 
         turn = 1 - turn;

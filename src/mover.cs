@@ -3,7 +3,7 @@ using UnityEngine;
 //Moves object to its target
 public abstract class Mover : MonoBehaviour
 {
-    [SerializeField] float totalTime; //seconds to move
+    [SerializeField] float totalTime = .5f; //seconds to move
 
     protected Vector3 target;
     protected bool isMoving;

@@ -7,9 +7,5 @@ namespace UnityEngine.UI
 
 namespace UnityEngine.Advertisements
 {
-    public static class Advertisement
-    {
-        public static bool IsReady() => false;
-        public static void Show() { }
-    }
+    public static class Advertisement { public static bool IsReady() => false; public static void Show() { } }
 }

@@ -1,4 +1,5 @@
 //Stand-in for the Unity engine: only what the scripts call
+global using System.Numerics;
 namespace UnityEngine;
 
 public class SerializeField : Attribute { }
@@ -10,7 +11,7 @@ public class Object
     //a new object with copies of its components
     public static GameObject Instantiate(GameObject original)
     {
-        var copy = new GameObject(original.name) { transform = (Transform)original.transform.MemberwiseClone() };
+        var copy = new GameObject(original.name);
         foreach (var c in original.components)
             copy.components.Add((Component)c.MemberwiseClone());
         copy.components.ForEach(c => c.gameObject = copy);
@@ -57,52 +58,39 @@ public class GameObject : Object
 //no parents: localPosition is position
 public class Transform : Object
 {
-    public Vector3 position, right = Vector3.right, up = Vector3.up, forward = new(0, 0, 1);
+    public Vector3 position;
     public Vector3 localPosition { get => position; set => position = value; }
+    Quaternion rotation = Quaternion.Identity;
+    public Vector3 forward => TransformDirection(Vector3.UnitZ);
 
-    public Vector3 TransformDirection(Vector3 d) => d.x * right + d.y * up + d.z * forward;
+    public Vector3 TransformDirection(Vector3 d) => Vector3.Transform(d, rotation);
 
     //about own up
-    public void Rotate(Vector3 euler) => turn(up, euler.y);
+    public void Rotate(Vector3 euler) => rotation *= turn(Vector3.UnitY, euler.Y);
 
     public void RotateAround(Vector3 point, Vector3 axis, float angle)
     {
-        position = point + turned(position - point, axis, angle);
-        turn(axis, angle);
+        var q = turn(axis, angle);
+        position = point + Vector3.Transform(position - point, q);
+        rotation = q * rotation;
     }
 
-    void turn(Vector3 axis, float angle)
-    {
-        right = turned(right, axis, angle);
-        up = turned(up, axis, angle);
-        forward = turned(forward, axis, angle);
-    }
-
-    static Vector3 turned(Vector3 v, Vector3 k, float angle)
-    {
-        float a = angle * MathF.PI / 180, cos = MathF.Cos(a), sin = MathF.Sin(a);
-        Vector3 cross = new(k.y * v.z - k.z * v.y, k.z * v.x - k.x * v.z, k.x * v.y - k.y * v.x);
-        return cos * v + sin * cross + (1 - cos) * (k.x * v.x + k.y * v.y + k.z * v.z) * k;
-    }
+    static Quaternion turn(Vector3 axis, float angle) => Quaternion.CreateFromAxisAngle(axis, angle * MathF.PI / 180);
 }
 
-public record struct Vector2(float x, float y);
-
-public record struct Vector3(float x, float y, float z)
+//the names the scripts use
+public static class Vectors
 {
-    public static readonly Vector3 up = new(0, 1, 0), right = new(1, 0, 0);
-    public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
-    public static Vector3 operator -(Vector3 a, Vector3 b) => a + -1 * b;
-    public static Vector3 operator *(float f, Vector3 v) => new(f * v.x, f * v.y, f * v.z);
-    public static Vector3 operator *(Vector3 v, float f) => f * v;
-    public override string ToString() => $"({x:0.#;-0.#;0}, {y:0.#;-0.#;0}, {z:0.#;-0.#;0})";
+    extension(Vector3 v)
+    {
+        public static Vector3 up => Vector3.UnitY;
+        public static Vector3 right => Vector3.UnitX;
+        public float x => v.X;
+        public float z => v.Z;
+    }
 }
 
-public record struct Color(float r, float g, float b)
-{
-    public static readonly Color black = new(0, 0, 0), white = new(1, 1, 1), blue = new(0, 0, 1), cyan = new(0, 1, 1),
-        green = new(0, 1, 0), magenta = new(1, 0, 1), red = new(1, 0, 0), yellow = new(1, 1, 0);
-}
+public enum Color { white, black, blue, cyan, green, magenta, red, yellow }
 
 public static class Mathf
 {
@@ -126,11 +114,11 @@ public class Renderer : Component { public Material material; }
 public class Camera
 {
     public static Camera main = new();
-    public Vector3 ScreenToWorldPoint(Vector3 p) => new(p.x, 0, p.y);
+    public Vector3 ScreenToWorldPoint(Vector3 p) => new(p.X, 0, p.Y);
 }
 
 public enum TouchPhase { Moved }
-public struct Touch { public TouchPhase phase; public Vector2 deltaPosition; }
+public struct Touch { public TouchPhase phase; public Vector3 deltaPosition; }
 
 //the line typed for this frame; touches are moves
 public static class Input
@@ -141,5 +129,5 @@ public static class Input
     public static Vector3 mousePosition => new(float.Parse(line[1]), float.Parse(line[2]), 0);
     public static float GetAxis(string axis) => line[0] == "axis" && line[1] == axis.Replace(' ', '_') ? float.Parse(line[2]) : 0;
     public static int touchCount => line[0] == "touch" ? 1 : 0;
-    public static Touch GetTouch(int index) => new() { deltaPosition = new(float.Parse(line[1]), 0) };
+    public static Touch GetTouch(int index) => new() { deltaPosition = new(float.Parse(line[1]), 0, 0) };
 }
