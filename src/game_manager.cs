@@ -11,9 +11,10 @@ public class GameManager : MonoBehaviour
 
     //piece on each square, its type and its player
     private (GameObject piece, PieceType type, int player)[,] board = new (GameObject, PieceType, int)[8, 8];
-    private Color[] colors; //of players
+    private (ControllerType type, Color color)[] players; //of each
     private int turn; //player who moves
     private int selectedX, selectedZ; //square of selected piece
+    private float thought; //seconds computer has thought
 
 
     //set pieces of new game
@@ -23,9 +24,10 @@ public class GameManager : MonoBehaviour
             Destroy(square.piece);
 
         Array.Clear(board);
-        colors = new[] { color1, color2 };
+        players = new[] { (type1, color1), (type2, color2) };
         turn = 0;
         selectedX = -1;
+        thought = 0f;
 
         //first row from left to right
         PieceType[] row = { Rook, Knight, Bishop, Queen, King, Bishop, Knight, Rook };
@@ -43,14 +45,22 @@ public class GameManager : MonoBehaviour
     {
         GameObject piece = Instantiate(prefabs[(int)type + (int)Prefabs.Pawn]);
         piece.transform.position = new Vector3(x, 0, z);
-        piece.GetComponent<Renderer>().material.color = colors[player];
+        piece.GetComponent<Renderer>().material.color = players[player].color;
         board[x, z] = (piece, type, player);
     }
 
 
-    //click selects own piece or moves selected one
+    //computer thinks, click selects own piece or moves selected one
     void Update()
     {
+        if (players[turn].type == ControllerType.Computer)
+        {
+            thought += Time.deltaTime;
+            if (thought >= thinkingTime)
+                think();
+            return;
+        }
+
         if (!Input.GetMouseButtonDown(0))
             return;
 
@@ -61,6 +71,19 @@ public class GameManager : MonoBehaviour
             (selectedX, selectedZ) = (x, z);
         else if (canGo(selectedX, selectedZ, x, z))
             move(selectedX, selectedZ, x, z);
+    }
+
+
+    //computer takes piece of most points, equal ones at random
+    private void think()
+    {
+        thought = 0f;
+
+        //moves as from and to squares
+        var moves = Enumerable.Range(0, 4096).Where(m => canGo(m / 512, m / 64 % 8, m / 8 % 8, m % 8))
+            .OrderByDescending(m => board[m / 8 % 8, m % 8] is { piece: not null } taken ? (int)Enum.Parse<PiecePoints>(taken.type + "") : 0).ThenBy(m => Random.Shared.Next());
+        foreach (int m in moves.Take(1))
+            move(m / 512, m / 64 % 8, m / 8 % 8, m % 8);
     }
 
 
@@ -108,7 +131,7 @@ public class GameManager : MonoBehaviour
 
         Destroy(taken.piece);
         if (taken.type == King)
-            uiManager.victory(colors[turn]);
+            uiManager.victory(players[turn].color);
 
         turn = 1 - turn;
     }
